@@ -78,7 +78,7 @@ public class ScriptFactoryConfig : ScriptableObject
         /// <summary>
         /// 置き換えるファイル
         /// </summary>
-        [System.NonSerializedAttribute]
+        [System.NonSerialized]
         public TextAsset replaceFile;
 
         public bool fold { get { return m_fold; } set { m_fold = value; } }
