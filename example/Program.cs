@@ -29,8 +29,8 @@ static class Program
         config.customScriptTemplateList.Add(new ScriptFactoryConfig.CustomScriptTemplate { name = "Readme", extension = "txt", description = "A plain text file", template = Template("Readme", "#SCRIPTNAME#") });
         config.customKeywordList.Add(new ScriptFactoryConfig.KeywordInfo { keyword = "#AUTHOR#", replaceType = ScriptFactoryConfig.ReplaceType.Text, replace = "Anna" });
         config.customKeywordList.Add(new ScriptFactoryConfig.KeywordInfo { keyword = "#HEADER#", replaceType = ScriptFactoryConfig.ReplaceType.File, replaceFile = Template("Header", "// (c) Example") });
-        ((ScriptFactoryConfig.Foldable)config.customScriptTemplateList[0]).fold = true;
-        ((ScriptFactoryConfig.Foldable)config.customKeywordList[1]).fold = true;
+        config.customScriptTemplateList[0].fold = true;
+        config.customKeywordList[1].fold = true;
 
         Console.WriteLine("activated: " + config.isActivated);
         Console.WriteLine("check first: " + config.checkFirst);
